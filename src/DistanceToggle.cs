@@ -1,0 +1,46 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class DistanceToggle : MonoBehaviour
+{
+	public float range;
+
+	public GameObject target;
+
+	public GameObject tank;
+
+	public bool InRange;
+
+	public DistanceToggle()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		bool flag = true;
+		float num = Vector3.Distance(target.transform.position, transform.position);
+		// Nearer than range sets true, farther sets false; exactly at range keeps the last state.
+		if (!(num >= range))
+		{
+			InRange = true;
+		}
+		if (!(range >= num))
+		{
+			InRange = false;
+		}
+		// tank's active state follows InRange every frame.
+		if (InRange == flag)
+		{
+			tank.active = true;
+		}
+		if (!InRange)
+		{
+			tank.active = false;
+		}
+	}
+}

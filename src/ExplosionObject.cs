@@ -1,0 +1,55 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class ExplosionObject : MonoBehaviour
+{
+	public Vector3 Force;
+
+	public GameObject Objcet;
+
+	public int Num;
+
+	public int Scale;
+
+	public AudioClip[] Sounds;
+
+	public float LifeTimeObject;
+
+	public ExplosionObject()
+	{
+		Scale = 20;
+		LifeTimeObject = 2f;
+	}
+
+	public virtual void Start()
+	{
+		if (Sounds.Length > 0)
+		{
+			AudioSource.PlayClipAtPoint(Sounds[UnityEngine.Random.Range(0, Sounds.Length)], transform.position);
+		}
+		if (!Objcet)
+		{
+			return;
+		}
+		for (int i = 0; i < Num; i++)
+		{
+			// Integer Range excludes its maximum, so offsets run -1.0 to 0.9 on x and z but up to
+			// 1.9 on y.
+			Vector3 rhs = new Vector3((float)UnityEngine.Random.Range(-10, 10), (float)UnityEngine.Random.Range(-10, 20), (float)UnityEngine.Random.Range(-10, 10)) / 10f;
+			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Objcet, transform.position + rhs, transform.rotation);
+			// With Scale 20 each piece gets a uniform size from 1 to 19.
+			int num = UnityEngine.Random.Range(1, Scale);
+			UnityEngine.Object.Destroy(gameObject, LifeTimeObject);
+			if (Scale > 0)
+			{
+				gameObject.transform.localScale = new Vector3((float)num, (float)num, (float)num);
+			}
+			if (gameObject.GetComponent<Rigidbody>())
+			{
+				// Each axis gets a random push within plus or minus that component of Force.
+				gameObject.GetComponent<Rigidbody>().AddForce(new Vector3(UnityEngine.Random.Range(-Force.x, Force.x), UnityEngine.Random.Range(-Force.y, Force.y), UnityEngine.Random.Range(-Force.z, Force.z)));
+			}
+		}
+	}
+}

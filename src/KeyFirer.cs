@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class KeyFirer : MonoBehaviour
+{
+	public Transform ammoPrefab;
+
+	public int ammospeed;
+
+	public String keyname;
+
+	public KeyFirer()
+	{
+		ammospeed = 2000;
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		// GetButton stays true while held, so one shot spawns per frame.
+		if (Input.GetButton(keyname))
+		{
+			Transform transform = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, this.transform.position, Quaternion.identity);
+			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * (float)ammospeed);
+		}
+	}
+}
