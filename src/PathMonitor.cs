@@ -27,7 +27,7 @@ public class PathMonitor : MonoBehaviour
 		if (!this.lastwaypoint)
 		{
 			this.outofpath = true;
-			this.matn.text = "Not out of path";
+			this.matn.text = "Out of path";
 		}
 	}
 }

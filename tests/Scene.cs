@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
@@ -19,6 +20,18 @@ public class Scene
 		GameObject obj = new GameObject(name);
 		obj.transform.position = new Vector3(x, y, z);
 		return obj;
+	}
+
+	protected static GameObject Box(string name, float x, float y, float z, bool trigger = false)
+	{
+		GameObject obj = Make(name, x, y, z);
+		obj.AddComponent<Collider>().isTrigger = trigger;
+		return obj;
+	}
+
+	protected static List<GameObject> All(string name)
+	{
+		return GameObject.all.FindAll(obj => obj.name == name);
 	}
 
 	protected static void Frames(int count, params string[] held)
