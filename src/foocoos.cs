@@ -110,6 +110,15 @@ public class foocoos : MonoBehaviour
 			Application.Quit();
 		}
 		waypoint = GameObject.Find("waypoint" + x);
+		if (waypoint)
+		{
+			dist = Vector3.Distance(waypoint.transform.position, f18menu.transform.position);
+			// Within waydist, 200 by default, it moves on to the next one.
+			if (!(dist >= waydist))
+			{
+				x++;
+			}
+		}
 		if (menuon == flag)
 		{
 			f18menu.transform.Translate(0, 0, speed);
