@@ -32,7 +32,9 @@ namespace UnityEngine
 
 	public static class Time
 	{
-		internal static double now;
+		internal static int frames;
+
+		internal static double now => frames * 0.02;
 
 		public static float deltaTime => 0.02f;
 	}

@@ -11,8 +11,6 @@ namespace UnityEngine
 
 		static List<(Collider, Collider)> touching = new List<(Collider, Collider)>();
 
-		static int frames;
-
 		/// <summary>
 		/// Empties the scene and clears time, input, the loaded level and the quit.
 		/// </summary>
@@ -23,8 +21,7 @@ namespace UnityEngine
 			touching.Clear();
 			Input.held.Clear();
 			Input.before.Clear();
-			frames = 0;
-			Time.now = 0.0;
+			Time.frames = 0;
 			Application.loadedLevelName = null;
 			Application.quitAsked = false;
 		}
@@ -49,8 +46,7 @@ namespace UnityEngine
 			}
 			GameObject.all.RemoveAll(obj => obj.ended);
 			scripts.RemoveAll(script => !script.alive);
-			frames++;
-			Time.now = frames * 0.02;
+			Time.frames++;
 		}
 
 		static void Run(string method)
