@@ -28,8 +28,8 @@ public class SmartFly : MonoBehaviour
 		transform.position = Vector3.Lerp(transform.position, waypoint.transform.position, Time.deltaTime * speed);
 		transform.rotation = Quaternion.Lerp(transform.rotation, waypoint.transform.rotation, Time.deltaTime * Angleofattack);
 		dist = Vector3.Distance(waypoint.transform.position, transform.position);
-		// Within waydist, 200 by default, it moves on to the next one.
-		if (!(dist >= waydist))
+		// Within waydist, 200 by default, it moves on to the next one, if there is one.
+		if (!(dist >= waydist) && GameObject.Find("waypoint" + (x + 1)))
 		{
 			x++;
 		}

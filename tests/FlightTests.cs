@@ -95,6 +95,8 @@ public class FlightTests : Scene
 		Assert.Equal(0f, plane.transform.position.x);
 		Frames(1);
 		Assert.Equal(100f, plane.transform.position.x, 2);
+		Frames(150);
+		Near(1000f, 0f, 1000f, plane.transform.position);
 	}
 
 	[Fact]
