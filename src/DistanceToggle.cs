@@ -22,7 +22,6 @@ public class DistanceToggle : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		float num = Vector3.Distance(target.transform.position, transform.position);
 		// Nearer than range sets true, farther sets false; exactly at range keeps the last state.
 		if (!(num >= range))
@@ -34,7 +33,7 @@ public class DistanceToggle : MonoBehaviour
 			InRange = false;
 		}
 		// tank's active state follows InRange every frame.
-		if (InRange == flag)
+		if (InRange)
 		{
 			tank.active = true;
 		}

@@ -61,7 +61,6 @@ public class FlightController : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Smoke is cleared each frame and shown only while a control is held.
 		smoke.active = false;
 		if (Input.GetButton("left"))
@@ -107,7 +106,7 @@ public class FlightController : MonoBehaviour
 			takeoff = true;
 		}
 		// Rates are set after the turns above, so turning starts the frame after takeoff.
-		if (takeoff == flag)
+		if (takeoff)
 		{
 			// Moves speed units along local -z each frame.
 			transform.Translate(0, 0, -speed);
@@ -123,7 +122,7 @@ public class FlightController : MonoBehaviour
 			RollScale = 1.5f;
 		}
 		// With takeoff and inair both true the aircraft moves twice speed per frame.
-		if (inair == flag)
+		if (inair)
 		{
 			transform.Translate(0, 0, -speed);
 			xsid = 0;

@@ -98,7 +98,6 @@ public class foocoos : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Reaching one past lastwaypoint loads that scene by name.
 		if (x == lastwaypoint + 1)
 		{
@@ -119,24 +118,24 @@ public class foocoos : MonoBehaviour
 				x++;
 			}
 		}
-		if (menuon == flag)
+		if (menuon)
 		{
 			f18menu.transform.Translate(0, 0, speed);
 		}
 		// These counters count frames spent hovering each option.
-		if (ninfo == flag)
+		if (ninfo)
 		{
 			numinfo++;
 		}
-		if (nback == flag)
+		if (nback)
 		{
 			numback++;
 		}
-		if (ControlOnPending == flag)
+		if (ControlOnPending)
 		{
 			numon++;
 		}
-		if (noff == flag)
+		if (noff)
 		{
 			numoff++;
 		}
@@ -338,10 +337,9 @@ public class foocoos : MonoBehaviour
 	/// </summary>
 	public virtual void Position()
 	{
-		bool flag = true;
 		Vector3 position;
 		// Control off starts at (-11, 54, 3881).
-		if (noff == flag)
+		if (noff)
 		{
 			position = f18menu.transform.position;
 			position.x = -11f;
@@ -354,7 +352,7 @@ public class foocoos : MonoBehaviour
 			f18menu.transform.position = position;
 		}
 		// Control on starts at (-45, 54, 2500); with both flags set this one wins.
-		if (ControlOnPending == flag)
+		if (ControlOnPending)
 		{
 			position = f18menu.transform.position;
 			position.x = -45f;

@@ -23,13 +23,12 @@ void Start ()
 	/// </summary>
 	void OnTriggerEnter ()
 	{
-	bool levelover = true;
 		nextobj.active = true;
 		oldobj.active = false;
 	nextworker.active =true;
 	oldworker.active = false;
 	// The level loads only when lastwaypoint is true.
-	if (lastwaypoint == levelover) {
+	if (lastwaypoint) {
 		Application.LoadLevel("sea takeoff");
 	}
 		// Removes the helper shown by this checkpoint 20 seconds after entry.
