@@ -26,7 +26,7 @@ public class DamageManager : MonoBehaviour
 			AudioSource.PlayClipAtPoint(hitsound[UnityEngine.Random.Range(0, hitsound.Length)], transform.position);
 		}
 		// The result truncates toward zero, so HP 100 hit for 2.5 ends at 97.
-		HP = (int)((float)HP - damage);
+		HP = (int)(HP - damage);
 		// Exactly zero counts as dead, not only negative HP.
 		if (HP <= 0)
 		{

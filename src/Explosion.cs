@@ -18,7 +18,7 @@ public class Explosion : MonoBehaviour
 	{
 		Vector3 position = transform.position;
 		// Colliders are gathered once, at the moment this object starts.
-		Collider[] array = Physics.OverlapSphere(position, (float)Radius);
+		Collider[] array = Physics.OverlapSphere(position, Radius);
 		if (Sounds.Length > 0)
 		{
 			AudioSource.PlayClipAtPoint(Sounds[UnityEngine.Random.Range(0, Sounds.Length)], transform.position);
@@ -30,7 +30,7 @@ public class Explosion : MonoBehaviour
 			if (collider.GetComponent<Rigidbody>())
 			{
 				// The upwards modifier of 3 makes the push lift bodies as well as scatter them.
-				collider.GetComponent<Rigidbody>().AddExplosionForce((float)Force, position, (float)Radius, 3f);
+				collider.GetComponent<Rigidbody>().AddExplosionForce(Force, position, Radius, 3f);
 			}
 		}
 	}

@@ -36,14 +36,14 @@ public class ExplosionObject : MonoBehaviour
 		{
 			// Integer Range excludes its maximum, so offsets run -1.0 to 0.9 on x and z but up to
 			// 1.9 on y.
-			Vector3 rhs = new Vector3((float)UnityEngine.Random.Range(-10, 10), (float)UnityEngine.Random.Range(-10, 20), (float)UnityEngine.Random.Range(-10, 10)) / 10f;
+			Vector3 rhs = new Vector3(UnityEngine.Random.Range(-10, 10), UnityEngine.Random.Range(-10, 20), UnityEngine.Random.Range(-10, 10)) / 10f;
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Objcet, transform.position + rhs, transform.rotation);
 			// With Scale 20 each piece gets a uniform size from 1 to 19.
 			int num = UnityEngine.Random.Range(1, Scale);
 			UnityEngine.Object.Destroy(gameObject, LifeTimeObject);
 			if (Scale > 0)
 			{
-				gameObject.transform.localScale = new Vector3((float)num, (float)num, (float)num);
+				gameObject.transform.localScale = new Vector3(num, num, num);
 			}
 			if (gameObject.GetComponent<Rigidbody>())
 			{

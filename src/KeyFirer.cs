@@ -25,7 +25,7 @@ public class KeyFirer : MonoBehaviour
 		if (Input.GetButton(keyname))
 		{
 			Transform transform = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, this.transform.position, Quaternion.identity);
-			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * (float)ammospeed);
+			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * ammospeed);
 		}
 	}
 }

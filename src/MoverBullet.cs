@@ -33,12 +33,12 @@ public class MoverBullet : MonoBehaviour
 		if (!Projectile)
 		{
 			// Scaled by deltaTime, so velocity grows by Speed per second along forward.
-			GetComponent<Rigidbody>().velocity = GetComponent<Rigidbody>().velocity + transform.forward * Time.deltaTime * (float)Speed;
+			GetComponent<Rigidbody>().velocity = GetComponent<Rigidbody>().velocity + transform.forward * Time.deltaTime * Speed;
 		}
 		if (Speed < SpeedMax)
 		{
 			// The sum is truncated, so a SpeedMult below 1 leaves Speed unchanged.
-			Speed = (int)((float)Speed + SpeedMult);
+			Speed = (int)(Speed + SpeedMult);
 		}
 	}
 }

@@ -30,7 +30,7 @@ public class RangeFirer : MonoBehaviour
 		{
 			// Direction comes only from the force along this object's forward.
 			Transform transform = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, this.transform.position, Quaternion.identity);
-			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * (float)ammospeed);
+			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * ammospeed);
 		}
 	}
 }
