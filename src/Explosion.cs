@@ -23,10 +23,9 @@ public class Explosion : MonoBehaviour
 		{
 			AudioSource.PlayClipAtPoint(Sounds[UnityEngine.Random.Range(0, Sounds.Length)], transform.position);
 		}
-		Collider[] array2 = array;
-		for (int i = 0; i < array2.Length; i++)
+		for (int i = 0; i < array.Length; i++)
 		{
-			Collider collider = array2[i];
+			Collider collider = array[i];
 			if (collider.GetComponent<Rigidbody>())
 			{
 				// The upwards modifier of 3 makes the push lift bodies as well as scatter them.

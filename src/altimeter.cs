@@ -23,10 +23,9 @@ public class altimeter : MonoBehaviour
 		// Reset every frame; the red below is reapplied only while low.
 		matn.GetComponent<Renderer>().material.color = Color.white;
 		hits = Physics.RaycastAll(transform.position, Vector3.down, float.PositiveInfinity);
-		RaycastHit[] array = hits;
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < hits.Length; i++)
 		{
-			RaycastHit raycastHit = array[i];
+			RaycastHit raycastHit = hits[i];
 			// Only a collider named "Terrain" updates height; other hits keep the last reading.
 			if (raycastHit.collider.name == "Terrain")
 			{
