@@ -22,13 +22,13 @@ public class DistanceToggle : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Vector3.Distance(target.transform.position, transform.position);
+		float distance = Vector3.Distance(target.transform.position, transform.position);
 		// Nearer than range sets true, farther sets false; exactly at range keeps the last state.
-		if (!(num >= range))
+		if (!(distance >= range))
 		{
 			InRange = true;
 		}
-		if (!(range >= num))
+		if (!(range >= distance))
 		{
 			InRange = false;
 		}

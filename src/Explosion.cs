@@ -18,14 +18,14 @@ public class Explosion : MonoBehaviour
 	{
 		Vector3 position = transform.position;
 		// Colliders are gathered once, at the moment this object starts.
-		Collider[] array = Physics.OverlapSphere(position, Radius);
+		Collider[] colliders = Physics.OverlapSphere(position, Radius);
 		if (Sounds.Length > 0)
 		{
 			AudioSource.PlayClipAtPoint(Sounds[UnityEngine.Random.Range(0, Sounds.Length)], transform.position);
 		}
-		for (int i = 0; i < array.Length; i++)
+		for (int i = 0; i < colliders.Length; i++)
 		{
-			Collider collider = array[i];
+			Collider collider = colliders[i];
 			if (collider.GetComponent<Rigidbody>())
 			{
 				// The upwards modifier of 3 makes the push lift bodies as well as scatter them.

@@ -36,19 +36,19 @@ public class ExplosionObject : MonoBehaviour
 		{
 			// Integer Range excludes its maximum, so offsets run -1.0 to 0.9 on x and z but up to
 			// 1.9 on y.
-			Vector3 rhs = new Vector3(UnityEngine.Random.Range(-10, 10), UnityEngine.Random.Range(-10, 20), UnityEngine.Random.Range(-10, 10)) / 10f;
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(Objcet, transform.position + rhs, transform.rotation);
+			Vector3 offset = new Vector3(UnityEngine.Random.Range(-10, 10), UnityEngine.Random.Range(-10, 20), UnityEngine.Random.Range(-10, 10)) / 10f;
+			GameObject piece = (GameObject)UnityEngine.Object.Instantiate(Objcet, transform.position + offset, transform.rotation);
 			// With Scale 20 each piece gets a uniform size from 1 to 19.
-			int num = UnityEngine.Random.Range(1, Scale);
-			UnityEngine.Object.Destroy(gameObject, LifeTimeObject);
+			int size = UnityEngine.Random.Range(1, Scale);
+			UnityEngine.Object.Destroy(piece, LifeTimeObject);
 			if (Scale > 0)
 			{
-				gameObject.transform.localScale = new Vector3(num, num, num);
+				piece.transform.localScale = new Vector3(size, size, size);
 			}
-			if (gameObject.GetComponent<Rigidbody>())
+			if (piece.GetComponent<Rigidbody>())
 			{
 				// Each axis gets a random push within plus or minus that component of Force.
-				gameObject.GetComponent<Rigidbody>().AddForce(new Vector3(UnityEngine.Random.Range(-Force.x, Force.x), UnityEngine.Random.Range(-Force.y, Force.y), UnityEngine.Random.Range(-Force.z, Force.z)));
+				piece.GetComponent<Rigidbody>().AddForce(new Vector3(UnityEngine.Random.Range(-Force.x, Force.x), UnityEngine.Random.Range(-Force.y, Force.y), UnityEngine.Random.Range(-Force.z, Force.z)));
 			}
 		}
 	}

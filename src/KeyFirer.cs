@@ -24,8 +24,8 @@ public class KeyFirer : MonoBehaviour
 		// GetButton stays true while held, so one shot spawns per frame.
 		if (Input.GetButton(keyname))
 		{
-			Transform transform = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, this.transform.position, Quaternion.identity);
-			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * ammospeed);
+			Transform ammo = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, transform.position, Quaternion.identity);
+			ammo.GetComponent<Rigidbody>().AddForce(transform.forward * ammospeed);
 		}
 	}
 }

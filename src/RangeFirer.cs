@@ -23,14 +23,14 @@ public class RangeFirer : MonoBehaviour
 
 	public virtual void Update()
 	{
-		float num = Vector3.Distance(target.transform.position, transform.position);
+		float distance = Vector3.Distance(target.transform.position, transform.position);
 		// Fires once per frame while the target is nearer than range, so the rate follows frame
 		// rate.
-		if (!(num >= range))
+		if (!(distance >= range))
 		{
 			// Direction comes only from the force along this object's forward.
-			Transform transform = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, this.transform.position, Quaternion.identity);
-			transform.GetComponent<Rigidbody>().AddForce(this.transform.forward * ammospeed);
+			Transform ammo = (Transform)UnityEngine.Object.Instantiate(ammoPrefab, transform.position, Quaternion.identity);
+			ammo.GetComponent<Rigidbody>().AddForce(transform.forward * ammospeed);
 		}
 	}
 }

@@ -25,11 +25,11 @@ public class altimeter : MonoBehaviour
 		hits = Physics.RaycastAll(transform.position, Vector3.down, float.PositiveInfinity);
 		for (int i = 0; i < hits.Length; i++)
 		{
-			RaycastHit raycastHit = hits[i];
+			RaycastHit hit = hits[i];
 			// Only a collider named "Terrain" updates height; other hits keep the last reading.
-			if (raycastHit.collider.name == "Terrain")
+			if (hit.collider.name == "Terrain")
 			{
-				height = raycastHit.distance;
+				height = hit.distance;
 				matn.text = string.Empty + height + " ft";
 			}
 			if (!(height >= 30f))
